@@ -1,0 +1,2 @@
+// Stand-in for the RCC car controller asset.
+public class RCC_CarControllerV3 : UnityEngine.MonoBehaviour { }
