@@ -38,12 +38,14 @@ public class PauseScript : MonoBehaviour
 	public void RestartLevel()
 	{
 		SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
-		// AudioListener.pause is global and survives scene loads, so it has to be cleared.
+		// AudioListener.pause and Time.timeScale are global and survive scene loads, so they have to be cleared.
 		AudioListener.pause = false;
+		Time.timeScale = 1;
 	}
 
 	public void ResumeLevel()
 	{
+		paused = false;
 		Time.timeScale = 1;
 		pauseMenu.SetActive (false);
 		AudioListener.pause = false;
@@ -53,6 +55,7 @@ public class PauseScript : MonoBehaviour
 	public void HomeButton()
 	{
 		AudioListener.pause = false;
+		Time.timeScale = 1;
 		SceneManager.LoadScene("SelectionScene");
 	}
 

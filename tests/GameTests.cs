@@ -45,8 +45,19 @@ public class GameTests {
 		Run(FrameTime);
 		pause.Pause();
 		Run(0.3f);
+		pause.ResumeLevel();
+		pause.Pause();
+		Run(0.3f);
 		Equal((true, 0f, true, true), (output.ToString().Contains("showInterstitial"), Time.timeScale, pause.pauseMenu.activeSelf, AudioListener.pause));
 		pause.Pause();
 		Equal((1f, false, false), (Time.timeScale, pause.pauseMenu.activeSelf, AudioListener.pause));
+		pause.Pause();
+		Run(0.3f);
+		pause.RestartLevel();
+		Equal((1, 1f, false), (GetActiveScene().buildIndex, Time.timeScale, AudioListener.pause));
+		Race();
+		pause.PauseMenu();
+		pause.HomeButton();
+		Equal(("SelectionScene", 1f), (GetActiveScene().name, Time.timeScale));
 	}
 }
