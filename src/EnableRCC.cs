@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class EnableRCC : MonoBehaviour {
 
-	public EnableRCC (){
-	}
-
 	void Start () {
 		// Invoke finds LateRcc by name; renaming it silently breaks this.
 		Invoke ("LateRcc", 3f);
