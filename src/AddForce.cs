@@ -34,7 +34,7 @@ public class AddForce : MonoBehaviour
 			// coins.
 			rigidbody.AddForce(-transform.forward * speed);
 			print ("forceAdded");
-			bonusCoins.gameObject.SetActive(true);
+			bonusCoins.SetActive(true);
 	   	}
 
 	   if (col.gameObject.tag == "AI") 

@@ -7,7 +7,6 @@ namespace UnityEngine {
 		public string tag;
 		public bool activeSelf = true;
 		public Transform transform;
-		public GameObject gameObject => this;
 		List<Component> components = new();
 		public GameObject() {
 			transform = new() { gameObject = this };
